@@ -171,15 +171,15 @@ namespace SolviTra.Nro2Nsp
                         // let go of it before the copy.
                         GC.Collect();
                         GC.WaitForPendingFinalizers();
-                        // logopath is joined to buildpath and to the file name by plain
-                        // concatenation, so both must end with a path separator.
-                        if (!Directory.Exists(DircControl.buildpath + DircControl.logopath))
+                        // The file name is joined to Dirc.logoPath by plain concatenation, so
+                        // that path ends with a path separator.
+                        if (!Directory.Exists(Dirc.logoPath))
                         {
-                            Directory.CreateDirectory(DircControl.buildpath + DircControl.logopath);
+                            Directory.CreateDirectory(Dirc.logoPath);
                         }
                         // The fixed target names are the ones SaveLogos also writes, and overwrite
                         // is on so saving twice does not throw.
-                        File.Copy(importedLogoPath, DircControl.buildpath + DircControl.logopath + "NintendoLogo.png", true);
+                        File.Copy(importedLogoPath, Dirc.logoPath + "NintendoLogo.png", true);
                     }
 
                     if (importedAnimationPath != "")
@@ -189,11 +189,11 @@ namespace SolviTra.Nro2Nsp
                         GC.Collect();
                         GC.WaitForPendingFinalizers();
 
-                        if (!Directory.Exists(DircControl.buildpath + DircControl.logopath))
+                        if (!Directory.Exists(Dirc.logoPath))
                         {
-                            Directory.CreateDirectory(DircControl.buildpath + DircControl.logopath);
+                            Directory.CreateDirectory(Dirc.logoPath);
                         }
-                        File.Copy(importedAnimationPath, DircControl.buildpath + DircControl.logopath + "StartupMovie.gif", true);
+                        File.Copy(importedAnimationPath, Dirc.logoPath + "StartupMovie.gif", true);
                     }
 
                     if (noLogoCheckBox.Checked)
@@ -372,7 +372,7 @@ namespace SolviTra.Nro2Nsp
 
             // Set paths to save directory
             string output = null;
-            output = DircControl.buildpath + DircControl.logopath;
+            output = Dirc.logoPath;
 
             // Create the directories
             if (!Directory.Exists(output))

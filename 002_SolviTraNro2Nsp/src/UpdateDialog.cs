@@ -16,7 +16,8 @@ namespace SolviTra.Nro2Nsp
         public UpdateDialog()
         {
             InitializeComponent();
-            // Must follow InitializeComponent, which creates updateMessage.
+            // ThemeSet and PopulateBox both need the controls that InitializeComponent creates.
+            ThemeSet();
             PopulateBox();
         }
 

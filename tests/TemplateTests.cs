@@ -5,7 +5,7 @@ using Xunit;
 namespace Nro2Nsp.Tests
 {
     /// <summary>
-    /// The contract between 001's MainWindow and its Resources templates.
+    /// The contract between 001's MainWindow and its Resources templates, as 001's build copies them.
     /// </summary>
     public class TemplateTests
     {

@@ -102,7 +102,7 @@ namespace Nro2Nsp.Tests
         }
 
         [Fact]
-        public void Save_AsDefault_WithNoLogoUntickedWhileItIsSaved_BypassesItForTheSession()
+        public void Save_AsDefault_WithNoLogoUntickedWhileItIsSaved_BypassesItForTheSession_UntilItIsTickedAgain()
         {
             Settings.Default.noLogo = true;
             Settings.Default.setLogoDefaults = true;
@@ -117,15 +117,27 @@ namespace Nro2Nsp.Tests
 
             Assert.True(LogoMenu.isNoLogoBypass);
             Assert.True(Settings.Default.noLogo);
+
+            menu = new LogoMenu();
+            menu.Show();
+            noLogo = Field<CheckBox>(menu, "noLogoCheckBox");
+            Assert.False(noLogo.Checked);
+            noLogo.Checked = true;
+            Click(menu, "logoSaveButton");
+
+            Assert.False(LogoMenu.isNoLogoBypass);
+            Assert.True(Field<CheckBox>(new LogoMenu(), "noLogoCheckBox").Checked);
         }
 
         [Fact]
-        public void Cancel_PutsBackTheSessionPathsThatAnImportChanged()
+        public void Cancel_PutsBackTheSessionPathsThatAnImportChanged_AndTheSessionNoLogo()
         {
             string before = Picture("before.png", 20, 10, ImageFormat.Png);
             LogoMenu.importedLogoPath = before;
+            LogoMenu.isNoLogo = true;
             var menu = new LogoMenu();
             menu.Show();
+            Field<CheckBox>(menu, "noLogoCheckBox").Checked = false;
             LogoMenu.importedLogoPath = "imported.png";
             LogoMenu.importedAnimationPath = "imported.gif";
 
@@ -133,6 +145,7 @@ namespace Nro2Nsp.Tests
 
             Assert.Equal(before, LogoMenu.importedLogoPath);
             Assert.Equal("", LogoMenu.importedAnimationPath);
+            Assert.True(LogoMenu.isNoLogo);
         }
 
         [Fact]
@@ -187,19 +200,25 @@ namespace Nro2Nsp.Tests
         }
 
         [Fact]
-        public void OlderLogoMenu_SaveWithoutDefault_CopiesTheChosenFilesIntoTheLogoFolder()
+        public void OlderLogoMenu_SaveWithoutDefault_CopiesTheChosenFilesIntoTheLogoFolder_AndASavedNoLogoCanBeUnticked()
         {
             string logo = Picture("logo.png", 20, 10, ImageFormat.Png);
             string animation = Picture("animation.gif", 30, 10, ImageFormat.Gif);
+            Settings.Default.noLogo = true;
             var menu = new Logo_Menu();
             menu.Show();
             Logo_Menu.importedLogoPath = logo;
             Logo_Menu.importedAnimationPath = animation;
+            var noLogo = Field<CheckBox>(menu, "noLogoCheckBox");
+            Assert.True(noLogo.Checked);
+            noLogo.Checked = false;
+            Assert.False(noLogo.Checked);
 
             Click(menu, "logoSaveButton");
 
             Assert.Equal(File.ReadAllBytes(logo), File.ReadAllBytes(Dirc.logoPath + "NintendoLogo.png"));
             Assert.Equal(File.ReadAllBytes(animation), File.ReadAllBytes(Dirc.logoPath + "StartupMovie.gif"));
+            Assert.False(Logo_Menu.isNoLogo);
         }
     }
 }

@@ -31,11 +31,12 @@ namespace SolviTra.Nro2Nsp
         public static string globalAnimationPath = Settings.Default.importedAnimationPath;
 
         /// <summary>
-        /// Snapshot of the static paths taken in the constructor, so Cancel can restore them after
-        /// an import changed them.
+        /// Snapshot of the static paths and the session no-logo flag taken in the constructor, so
+        /// Cancel can restore them after an import or the no-logo box changed them.
         /// </summary>
         public string cancelLogoPath = "";
         public string cancelAnimationPath = "";
+        public bool cancelNoLogo;
         /// <summary>
         /// Read from settings at each construction, unlike the static fields above.
         /// </summary>
@@ -61,6 +62,7 @@ namespace SolviTra.Nro2Nsp
             // directly.
             cancelLogoPath = importedLogoPath;
             cancelAnimationPath = importedAnimationPath;
+            cancelNoLogo = isNoLogo;
             // Passing false lets a saved or session no-logo state check the box. That fires
             // NoLogoCheckBoxChecked, which blanks the previews just loaded above it.
             PopulateLogo(false);
@@ -76,19 +78,24 @@ namespace SolviTra.Nro2Nsp
             OpenFileDialog logoPathFileDialog = new OpenFileDialog { Title = @"Logo Icon", Filter = @"(*.png, *.PNG|*.PNG;*.png;)" };
 
             // Cancelling the file dialog leaves the previous path and preview untouched.
-            if (logoPathFileDialog.ShowDialog() != DialogResult.OK || logoPathFileDialog.OpenFile() == null) return;
+            if (logoPathFileDialog.ShowDialog() != DialogResult.OK || !(logoPathFileDialog.OpenFile() is Stream logoStream)) return;
+            logoStream.Dispose();
             try
             {
-                // The path is stored before the image loads, so a file that fails to decode stays
-                // selected. PopulateLogo clears it on the next open if it still fails.
+                // The path is stored before the image loads; a file that fails to decode is cleared
+                // again below, so Save never copies it.
                 importedLogoPath = logoPathFileDialog.FileName;
                 // Showing the bundled logo first means a failed load leaves the default preview
-                // rather than the previous image.
+                // rather than the previous image. The replaced image is disposed, which releases
+                // its file.
+                Image replacedLogo = logoImportButton.BackgroundImage;
                 logoImportButton.BackgroundImage = Resources.NintendoLogo;
+                replacedLogo?.Dispose();
                 logoImportButton.BackgroundImage = Image.FromFile(importedLogoPath);
             }
             catch (Exception ex)
             {
+                importedLogoPath = "";
                 Tools.Logger(@"Logo Import Error: " + ex.Message);
                 CustomMessageBox.Show(ex.Message, @"Error", true);
             }
@@ -100,17 +107,21 @@ namespace SolviTra.Nro2Nsp
         private void AnimationImportButtonClick(object sender, EventArgs e)
         {
             OpenFileDialog animationPathFileDialog = new OpenFileDialog { Title = @"Animation Logo", Filter = @"(*.gif|*.gif;)" };
-            if (animationPathFileDialog.ShowDialog() != DialogResult.OK || animationPathFileDialog.OpenFile() == null) return;
+            if (animationPathFileDialog.ShowDialog() != DialogResult.OK || !(animationPathFileDialog.OpenFile() is Stream animationStream)) return;
+            animationStream.Dispose();
             try
             {
                 importedAnimationPath = animationPathFileDialog.FileName;
                 // Same order as the logo import: default first, so a bad GIF leaves the bundled
                 // animation shown.
+                Image replacedAnimation = animationImportButton.Image;
                 animationImportButton.Image = Resources.StartupMovie;
+                replacedAnimation?.Dispose();
                 animationImportButton.Image = Image.FromFile(importedAnimationPath);
             }
             catch (Exception ex)
             {
+                importedAnimationPath = "";
                 Tools.Logger(@"Animation Import Error: " + ex.Message);
                 CustomMessageBox.Show(ex.Message, @"Error", true);
             }
@@ -124,10 +135,11 @@ namespace SolviTra.Nro2Nsp
         /// </summary>
         private void CloseButtonClick(object sender, EventArgs e)
         {
-            // Restores the values from when the dialog opened, discarding imports made during this
-            // visit.
+            // Restores the values from when the dialog opened, discarding imports and no-logo
+            // changes made during this visit.
             importedAnimationPath = cancelAnimationPath;
             importedLogoPath = cancelLogoPath;
+            isNoLogo = cancelNoLogo;
             Close();
         }
         /// <summary>
@@ -168,8 +180,9 @@ namespace SolviTra.Nro2Nsp
                     //its checked on the form
                     Settings.Default.noLogo = true;
                     // With defaults on, no-logo is carried by the setting alone, and the session
-                    // flag stays false.
+                    // flag and any earlier bypass are cleared.
                     isNoLogo = false; //_isNologo should only be set if it loads it no bypass is required
+                    isNoLogoBypass = false;
                     Settings.Default.Save();
                 }
                 else if (Settings.Default.noLogo)
@@ -230,9 +243,10 @@ namespace SolviTra.Nro2Nsp
                     {
                         // no need to check for settings has nothing to do with bypass
                         Settings.Default.noLogo = false;
-                        // This is a session flag only. The setting is forced false so a later run
-                        // starts with logos.
+                        // This is a session flag only, and it ends any earlier bypass. The setting
+                        // is forced false so a later run starts with logos.
                         isNoLogo = true;
+                        isNoLogoBypass = false;
                         Settings.Default.Save();
                     }
                     else
@@ -401,6 +415,7 @@ namespace SolviTra.Nro2Nsp
             importedAnimationPath = "";
             importedLogoPath = "";
             isNoLogo = false;
+            isNoLogoBypass = false;
             globalLogoPath = "";
             globalNoLogo = false;
             globalAnimationPath = "";
@@ -527,9 +542,11 @@ namespace SolviTra.Nro2Nsp
             }
             else
             {
-                // Cleared so the session no longer counts as no-logo. PopulateLogo(true) then
-                // keeps the box unchecked even if the saved setting is still on.
+                // Cleared so the session no longer counts as no-logo; Cancel restores it. The
+                // previews get the theme's button colour back, and PopulateLogo(true) then keeps
+                // the box unchecked even if the saved setting is still on.
                 isNoLogo = false;
+                logoImportButton.BackColor = animationImportButton.BackColor = Settings.Default.buttonBackColour;
                 PopulateLogo(true);
             }
         }

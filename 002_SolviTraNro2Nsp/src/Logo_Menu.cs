@@ -18,6 +18,7 @@ namespace SolviTra.Nro2Nsp
         public static string importedAnimationPath = "";
         public string cancelLogoPath = "";
         public string cancelAnimationPath = "";
+        public bool cancelNoLogo;
 
         /// <summary>
         /// Read once when the type is first used, not each time the dialog opens; only ResetAll and
@@ -47,6 +48,7 @@ namespace SolviTra.Nro2Nsp
 
             cancelLogoPath = importedLogoPath;
             cancelAnimationPath = importedAnimationPath;
+            cancelNoLogo = isNoLogo;
 
             PopulateLogo();
         }
@@ -61,20 +63,26 @@ namespace SolviTra.Nro2Nsp
                 Filter = "(*.png, *.PNG|*.PNG;*.png;)"
             };
 
-            if (ofd.ShowDialog() == DialogResult.OK && ofd.OpenFile() != null)
+            if (ofd.ShowDialog() == DialogResult.OK && ofd.OpenFile() is Stream logoStream)
             {
+                logoStream.Dispose();
                 try
                 {
                     importedLogoPath = ofd.FileName;
 
                     // The built-in picture is assigned before the load so that, if loading throws,
-                    // the button shows it instead of the previous preview.
+                    // the button shows it instead of the previous preview. The replaced image is
+                    // disposed, which releases its file.
+                    Image replacedLogo = logoImportButton.BackgroundImage;
                     logoImportButton.BackgroundImage = Properties.Resources.NintendoLogo;
+                    replacedLogo?.Dispose();
 
                     logoImportButton.BackgroundImage = Image.FromFile(importedLogoPath);
                 }
                 catch (Exception ex)
                 {
+                    // A file that does not load is not kept, so Save never copies it.
+                    importedLogoPath = "";
                     Tools.Logger("Logo Import Error: " + ex.Message);
                     MessageBox.Show(ex.Message);
                 }
@@ -89,32 +97,37 @@ namespace SolviTra.Nro2Nsp
                 Filter = "(*.gif|*.gif;)"
             };
 
-            if (ofd.ShowDialog() == DialogResult.OK && ofd.OpenFile() != null)
+            if (ofd.ShowDialog() == DialogResult.OK && ofd.OpenFile() is Stream animationStream)
             {
+                animationStream.Dispose();
                 try
                 {
                     importedAnimationPath = ofd.FileName;
 
+                    Image replacedAnimation = animationImportButton.Image;
                     animationImportButton.Image = Properties.Resources.StartupMovie;
+                    replacedAnimation?.Dispose();
 
                     animationImportButton.Image = Image.FromFile(importedAnimationPath);
                 }
                 catch (Exception ex)
                 {
+                    importedAnimationPath = "";
                     Tools.Logger("Animation Import Error: " + ex.Message);
                     MessageBox.Show(ex.Message);
                 }
             }
         }
         /// <summary>
-        /// Only the two session paths are restored; settings already written by PopulateLogo or
-        /// ResetAll stay as they are.
+        /// The two session paths and the session no-logo flag are restored; settings already
+        /// written by PopulateLogo or ResetAll stay as they are.
         /// </summary>
         void CloseButton_Click(object sender, EventArgs e)
         {
             // Restore Values on exit
             importedAnimationPath = cancelAnimationPath;
             importedLogoPath = cancelLogoPath;
+            isNoLogo = cancelNoLogo;
             Close();
         }
         /// <summary>
@@ -489,8 +502,9 @@ namespace SolviTra.Nro2Nsp
         }
 
         /// <summary>
-        /// PopulateLogo only ever sets this box to true, so calling it from the unchecked branch
-        /// cannot fire this handler again.
+        /// PopulateLogo only ever sets this box to true. The unchecked branch clears the no-logo
+        /// flags first, so PopulateLogo leaves the box unchecked and does not fire this handler
+        /// again; Cancel restores the session flag.
         /// </summary>
         void noLogoCheckBox_CheckedChanged(object sender, EventArgs e)
         {
@@ -503,6 +517,10 @@ namespace SolviTra.Nro2Nsp
             }
             else
             {
+                globalNoLogo = false;
+                isNoLogo = false;
+                logoImportButton.ResetBackColor();
+                animationImportButton.ResetBackColor();
                 PopulateLogo();
             }
         }

@@ -64,8 +64,8 @@ namespace SolviTra.Nro2Nsp
         }
         #region Revert, selector, set colours
         /// <summary>
-        /// Opens a fresh colour dialog each time. On Cancel the passed colour comes back unchanged,
-        /// so callers can assign the result without checking.
+        /// Opens a fresh colour dialog each time and disposes it after. On Cancel the passed colour
+        /// comes back unchanged, so callers can assign the result without checking.
         /// </summary>
         public static Color ColourSelection(Color input)
         {
@@ -75,6 +75,7 @@ namespace SolviTra.Nro2Nsp
             {
                 input = selectColour.Color;
             }
+            selectColour.Dispose();
                      
             return input;
         }

@@ -59,6 +59,8 @@ namespace SolviTra.Nro2Nsp
             Tools.Logger("Update Available!");
             var whatsNewForm = new WhatsNew();
             whatsNewForm.ShowDialog();
+            // A closed modal form is only hidden, so it is disposed here.
+            whatsNewForm.Dispose();
         }
 
     }

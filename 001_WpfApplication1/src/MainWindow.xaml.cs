@@ -52,8 +52,8 @@ namespace WpfApplication1
                 Make_Npdm_Nsp();
                 Copy_Clean();
                 // Relaunches a fresh copy and shuts this one down, because Copy_Clean has deleted
-                // the whole root folder, including the icon and romfs files that the form state
-                // refers to.
+                // the whole root folder (after a failure the fresh copy wipes it), including the
+                // icon and romfs files that the form state refers to.
                 System.Diagnostics.Process.Start(Application.ResourceAssembly.Location);
                 Application.Current.Shutdown();
             }
@@ -109,8 +109,8 @@ namespace WpfApplication1
                 {
                     string filename2 = dlg2.FileName;
                     string shortname2 = dlg2.SafeFileName;
-                    // If the dialog is cancelled, romfs_path stays empty while line is already
-                    // "romfs:", so the launch path becomes just "romfs:".
+                    // If the dialog is cancelled, romfs_path stays empty, and Compile_checks keeps
+                    // the compile button off until an NRO is chosen.
                     romfs_path.AppendText("/" + shortname2);
                    
                     if (Directory.Exists(buildpath + romfspath) == true)
@@ -142,6 +142,7 @@ namespace WpfApplication1
                 Image imagepx = new Bitmap(filename);
                 int height = imagepx.Height;
                 int width = imagepx.Width;
+                imagepx.Dispose();
                 iconpath = dlg.FileName;
 
                 Image image2 = Image.FromFile(iconpath);
@@ -149,6 +150,7 @@ namespace WpfApplication1
                 bitmapImage.BeginInit();
                 MemoryStream memoryStream = new MemoryStream();
                 image2.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Bmp);
+                image2.Dispose();
                 memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
 
                 bitmapImage.StreamSource = memoryStream;
@@ -197,7 +199,7 @@ namespace WpfApplication1
             // 16-character id.
             bool id_check = id_box.Text.Length == 16 && id_box.Text != "01000A0000000000";
             bool version_check = version_box.Text.Length > 0;
-            bool sdmc_romfs_check = line != null;
+            bool sdmc_romfs_check = line != null && (line != "romfs:" || romfs_path.Text.Length > 0);
             bool icon_check = false;
             string icon_check_path = buildpath + controlpath + "icon_AmericanEnglish.dat";
             icon_check = System.IO.File.Exists(icon_check_path);
@@ -312,6 +314,7 @@ namespace WpfApplication1
 
                 Process process = Process.Start(startInfo);
                 process.WaitForExit();
+                process.Dispose();
             }
             catch (Exception dmp)
             {
@@ -337,6 +340,7 @@ namespace WpfApplication1
                 Process process = Process.Start(startInfo);
 
                 process.WaitForExit();
+                process.Dispose();
 
                 File.Copy(buildpath + @"build/exefs/main", buildpath + exefspath + "main", true);
                 File.Copy(buildpath + @"build/exefs/main.npdm", buildpath + exefspath + "main.npdm", true);
@@ -345,6 +349,7 @@ namespace WpfApplication1
             {
                 MessageBox.Show(dmp.Message + Environment.NewLine +
                     "Source failed to build, reinstall devkitpro and try again");
+                return;
             }
 
 
@@ -366,6 +371,7 @@ namespace WpfApplication1
                 Process process = Process.Start(startInfo2);
 
                 process.WaitForExit();
+                process.Dispose();
             }
             catch (Exception dmp)
             {
@@ -395,11 +401,13 @@ namespace WpfApplication1
             {
                 MessageBox.Show(ex.Message + Environment.NewLine +
                     "It appears building the nsp failed, please verify the proper keys are in keys.dat file -- refer to Keys.dat template.txt");
+                return;
             }
 
             //Delete temp files
             DirectoryInfo dir = new DirectoryInfo(root);
-            // Deletion runs even if the copy failed, so every build starts from an empty root.
+            // Reached only when the copy succeeded. After a failure root is left as it is, and the
+            // relaunched program wipes it at startup, since romfs exists.
             dir.Delete(true);
             compile_button.Content = "Compiled";
             MessageBox.Show("Your " + app_name + ".nsp has been created!");
